@@ -127,9 +127,7 @@ namespace gmapresizetool.Tests
             }
 
             using (Form1 form = ShowForm()) {
-                Set(form, "rootSourcePath", source);
-                Set(form, "rootDestPath", dest);
-                Click(form);
+                Start(form);
                 Assert.Equal("STOP", Get<Button>(form, "button1").Text);
                 Click(form);
                 Wait(form);
@@ -150,10 +148,15 @@ namespace gmapresizetool.Tests
 
         private void Convert(Form1 form)
         {
+            Start(form);
+            Wait(form);
+        }
+
+        private void Start(Form1 form)
+        {
             Set(form, "rootSourcePath", source);
             Set(form, "rootDestPath", dest);
             Click(form);
-            Wait(form);
         }
 
         private static void Click(Form1 form)

@@ -155,18 +155,19 @@ namespace gmapresizetool
                 // save modified file
                 if (!File.Exists(outputFile) || (File.Exists(outputFile) && !cbSkipExisting.Checked)) {
                     image.Write(outputFile);
-                    txtStatus.Text = count.ToString() + "/" + files.Length.ToString() + " ...\\" + mapType + "\\" + stripped;
+                    backgroundWorker.ReportProgress(0, count.ToString() + "/" + files.Length.ToString() + " ...\\" + mapType + "\\" + stripped);
                 } else {
-                    txtStatus.Text = count.ToString() + "/" + files.Length.ToString() + " skipping ...\\" + mapType + "\\" + stripped;
+                    backgroundWorker.ReportProgress(0, count.ToString() + "/" + files.Length.ToString() + " skipping ...\\" + mapType + "\\" + stripped);
                 }
+                image.Dispose();
             }
             // Reached after a cancel as well, because break only leaves the loop.
-            File.Copy(Application.StartupPath + "\\nomap.png", rootDestPath + "\\SCRIPTS\\PELNOTIA\\MAPS\\\\nomap.png");
+            File.Copy(Application.StartupPath + "\\nomap.png", rootDestPath + "\\SCRIPTS\\PELNOTIA\\MAPS\\\\nomap.png", true);
         }
 
         private void backgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
-
+            txtStatus.Text = (string)e.UserState;
         }
 
         private void btSourceFolder_Click(object sender, EventArgs e)
@@ -198,7 +199,8 @@ namespace gmapresizetool
         }
 
         /// <summary>
-        /// Runs after both completion and cancel, and restores the button label and inputs.
+        /// Runs after both completion and cancel, and restores the button label and inputs. An
+        /// error that ended the worker is shown in red in the status line.
         /// </summary>
         private void backgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -206,6 +208,10 @@ namespace gmapresizetool
             btDestFolder.Enabled = true;
             btSourceFolder.Enabled = true;
             cbMapType.Enabled = true;
+            if (e.Error != null) {
+                txtStatus.ForeColor = System.Drawing.Color.Red;
+                txtStatus.Text = e.Error.Message;
+            }
         }
     }
 }

@@ -69,6 +69,12 @@ namespace gmapresizetool.Tests
                 Assert.True(File.Exists(Output(form, "../nomap.png")));
                 Assert.StartsWith("2/2 ", Get<ToolStripStatusLabel>(form, "txtStatus").Text);
                 Assert.Equal("START CONVERSION", Get<Button>(form, "button1").Text);
+
+                // A tile that can't be read ends the run with its error shown.
+                File.WriteAllText(Path.Combine(source, "GoogleSatelliteMap/12/4/6.jpg"), "not a jpeg");
+                Convert(form);
+                Assert.Equal(Color.Red, Get<ToolStripStatusLabel>(form, "txtStatus").ForeColor);
+                Assert.Equal("START CONVERSION", Get<Button>(form, "button1").Text);
             }
         }
 
@@ -141,6 +147,8 @@ namespace gmapresizetool.Tests
 
         private static Form1 ShowForm()
         {
+            // As on Windows under a debugger: the worker may not touch the window.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Form1 form = new Form1();
             form.Show();
             return form;

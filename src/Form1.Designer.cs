@@ -80,7 +80,7 @@ namespace gmapresizetool
             this.txtSourceFolder.Size = new System.Drawing.Size(484, 20);
             this.txtSourceFolder.TabIndex = 6;
             this.txtSourceFolder.Text = "hint: this is the folder that contains the GoogleSatelliteMap folder";
-            this.txtSourceFolder.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtSourceFolder.TextChanged += new System.EventHandler(this.txtSourceFolder_TextChanged);
             // 
             // txtDestFolder
             // 

@@ -34,7 +34,7 @@ namespace gmapresizetool
             this.Text = "Pelnotia GMap tiles resize tool v" + Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txtSourceFolder_TextChanged(object sender, EventArgs e)
         {
             txtErrorSource.Visible = false;
         }

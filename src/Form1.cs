@@ -9,7 +9,6 @@ namespace gmapresizetool
 {
     public partial class Form1 : Form
     {
-        private long count;
         private string rootSourcePath;
         private string rootDestPath;
         private string fullSourcePath;
@@ -89,7 +88,6 @@ namespace gmapresizetool
                     btSourceFolder.Enabled = false;
                     cbMapType.Enabled = false;
                     txtStatus.ForeColor = System.Drawing.Color.Black;
-                    count = 0;
                     button1.Text = "STOP";
                     // start it otherwise
                     this.backgroundWorker.RunWorkerAsync();
